@@ -52,16 +52,20 @@ namespace StaticData.Boxes
         }
 
         static Dictionary<int, BoxesInfo> s_boxesById;
+        static readonly object s_boxesLock = new object();
         /// <summary>
         /// Builds the table lazily on first call, and returns null for an unknown id rather than
-        /// throwing. The null check and build are not locked, so concurrent first calls can both
-        /// build it.
+        /// throwing. The null check and build are locked, so concurrent first calls build it once
+        /// and read it only when it is full.
         /// </summary>
         public static BoxesInfo GetByBoxId(int id)
         {
-            if (s_boxesById == null)
+            lock (s_boxesLock)
             {
-                InitBoxList();
+                if (s_boxesById == null)
+                {
+                    InitBoxList();
+                }
             }
             BoxesInfo infoWork = null; 
             s_boxesById.TryGetValue(id, out infoWork);
