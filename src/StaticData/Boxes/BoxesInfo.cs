@@ -44,11 +44,11 @@ namespace StaticData.Boxes
         /// </summary>
         public int CalcGoldMin(int level)
         {
-            return (int)((float)m_goldMin * StaticDb.Instance.levelup[level].box_gold_mult.Value);
+            return (int)(m_goldMin * StaticDb.Instance.levelup[level].box_gold_mult.Value);
         }
         public int CalcGoldMax(int level)
         {
-            return (int)((float)m_goldMax * StaticDb.Instance.levelup[level].box_gold_mult.Value);
+            return (int)(m_goldMax * StaticDb.Instance.levelup[level].box_gold_mult.Value);
         }
 
         static Dictionary<int, BoxesInfo> s_boxesById;
@@ -85,8 +85,8 @@ namespace StaticData.Boxes
             }
             // Cost scales linearly with the fraction of wait time left. For example, with 300 s
             // left of 600 and open cost 40, the price is 0.5 × 40 = 20.
-            float price = (float)sec2Open / (float)boxRecord.open_time.Value;
-            int total = (int)((float)boxRecord.open_cost.Value * price);
+            float price = (float)sec2Open / boxRecord.open_time.Value;
+            int total = (int)(boxRecord.open_cost.Value * price);
             // Any positive or negative remainder that truncates to zero or below is charged 1, so
             // a timed box is never free to rush. This includes sec2Open of 0.
             if (total <= 0)
