@@ -67,9 +67,9 @@ namespace StaticData.Boxes
                     InitBoxList();
                 }
             }
-            BoxesInfo infoWork = null; 
-            s_boxesById.TryGetValue(id, out infoWork);
-            return infoWork; 
+            BoxesInfo info = null;
+            s_boxesById.TryGetValue(id, out info);
+            return info;
         }
 
         /// <summary>
@@ -85,8 +85,8 @@ namespace StaticData.Boxes
             }
             // Cost scales linearly with the fraction of wait time left. For example, with 300 s
             // left of 600 and open cost 40, the price is 0.5 × 40 = 20.
-            float price = (float)sec2Open / boxRecord.open_time.Value;
-            int total = (int)(boxRecord.open_cost.Value * price);
+            float timeLeftShare = (float)sec2Open / boxRecord.open_time.Value;
+            int total = (int)(boxRecord.open_cost.Value * timeLeftShare);
             // Any positive or negative remainder that truncates to zero or below is charged 1, so
             // a timed box is never free to rush. This includes sec2Open of 0.
             if (total <= 0)
